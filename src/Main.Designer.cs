@@ -104,6 +104,7 @@ namespace ViewResult
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dtgResult.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.dtgResult.ColumnHeadersHeight = 40;
             this.dtgResult.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
@@ -134,7 +135,6 @@ namespace ViewResult
             this.dtgResult.Size = new System.Drawing.Size(1209, 855);
             this.dtgResult.TabIndex = 22;
             this.dtgResult.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgResult_CellClick);
-            this.dtgResult.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dtgResult_CellFormatting);
             this.dtgResult.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dtgResult_RowPostPaint);
             // 
             // btnClose

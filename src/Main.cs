@@ -82,7 +82,7 @@ namespace ViewResult
                 // Its "yyyy-MM-dd HH:mm:ss" text sorts in time order.
                 if (cboModel.Text == "ALL")
                 {
-                    DataView dv = PV.tbResult0.AsDataView();
+                    DataView dv = new DataView(PV.tbResult0);
                     dv.Sort = "측정일시 ASC";
                     foreach (DataRowView drView in dv)
                     {
@@ -98,6 +98,7 @@ namespace ViewResult
                 }
 
                 dtgResult.DataSource = PV.tbResult1;    // result table is assigned to the DataGridView's DataSource property
+                dtgResult.AutoResizeColumns();
 
                 // Freezing row 1 also freezes row 0, so the USL and LSL rows stay at the top while
                 // the data scrolls.
@@ -153,9 +154,8 @@ namespace ViewResult
                 btnBottom.Enabled = false;
             }
 
-            // The designer already subscribes this handler, and every search removes one
-            // subscription before this line adds one back. So the number of subscriptions stays
-            // the same from one search to the next.
+            // The handler reads the 판정# columns of the new table, so it is subscribed only once
+            // a load has set them, and every search removes it before the next load.
             dtgResult.CellFormatting += new DataGridViewCellFormattingEventHandler(dtgResult_CellFormatting);
         }
 
@@ -171,7 +171,7 @@ namespace ViewResult
             DateTime fromDt = DateTime.Parse(dtpFromDate.Text);
             DateTime toDt = DateTime.Parse(dtpToDate.Text);
 
-            foreach (string _file in Directory.GetFiles(dataDir, "*.ALL", SearchOption.TopDirectoryOnly))
+            foreach (string _file in Directory.GetFiles(dataDir, "*.ALL", SearchOption.TopDirectoryOnly).OrderBy(f => f))
             {
                 string fileName = Path.GetFileNameWithoutExtension(_file);
 
