@@ -438,9 +438,8 @@ namespace ViewResult
             {
                 System.IO.StreamWriter wr;
 
-                // The file is opened in append mode, so saving over an existing file adds to it
-                // instead of replacing it.
-                wr = new StreamWriter(saveFileDialog1.FileName, true, System.Text.Encoding.Default);
+                // The dialog has asked before replacing an existing file, so it is overwritten.
+                wr = new StreamWriter(saveFileDialog1.FileName, false, System.Text.Encoding.Default);
 
                 // write a the header
                 for (int k = 0; k < dtgResult.Columns.Count; k++)
@@ -475,16 +474,18 @@ namespace ViewResult
         private void btnTop_Click(object sender, EventArgs e)
         {
             // currentCol is updated only by clicks on data cells, so paging keeps the column the
-            // user last clicked.
+            // user last clicked. Row 0 first makes Mono's grid scroll up after a jump to the last row.
+            dtgResult.CurrentCell = dtgResult[currentCol, 0];
             dtgResult.CurrentCell = dtgResult[currentCol, 2];
         }
 
         private void btnUp_Click(object sender, EventArgs e)
         {
             currentRow = dtgResult.CurrentRow.Index;
-            // A page is 23 rows. Below row 24 a full step up would pass the limit rows, so it
+            dtgResult.CurrentCell = dtgResult[currentCol, 0];   // as in btnTop_Click, for Mono's scrolling
+            // A page is 23 rows. Below row 25 a full step up would reach the limit rows, so it
             // stops at row 2, the first data row.
-            if (currentRow < 24)    // Row 마지막(24)까지..23을 빼면 Row(0)으로 이동
+            if (currentRow < 25)    // Row 24까지..23을 빼면 LSL Row(1)에 닿으므로 Row(2)로 이동
                 dtgResult.CurrentCell = dtgResult[currentCol, 2];
             else
                 dtgResult.CurrentCell = dtgResult[currentCol, currentRow - 23];

@@ -84,7 +84,7 @@ namespace ViewResult.Tests
         {
             using (var folder = new TestFolder("CP8"))
             {
-                folder.WriteAll("CP8", Day1, Enumerable.Range(0, 30).Select(i => "1 3.500 12.40 " + TimeSpan.FromMinutes(600 + i).ToString(@"hh\:mm\:ss")).ToArray());
+                folder.WriteAll("CP8", Day1, TestFolder.OkRows(30));
                 folder.Open();
                 folder.Search("CP8", "ALL", Day1, Day1);
                 Assert.True(folder.Get<Button>("btnDown").Enabled);

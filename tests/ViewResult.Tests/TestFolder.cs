@@ -40,6 +40,14 @@ namespace ViewResult.Tests
             File.WriteAllLines(Path.Combine(data, day.ToString("yyyy-MM-dd") + ".ALL"), lines, Encoding.UTF8);
         }
 
+        /// <summary>
+        /// count OK rows for WriteAll, one a minute from 10:00.
+        /// </summary>
+        public static string[] OkRows(int count)
+        {
+            return Enumerable.Range(0, count).Select(i => "1 3.500 12.40 " + TimeSpan.FromMinutes(600 + i).ToString(@"hh\:mm\:ss")).ToArray();
+        }
+
         static string Items(params string[] values)
         {
             return string.Concat(values.Select(value => value.PadLeft(8)));
@@ -83,6 +91,33 @@ namespace ViewResult.Tests
             Get<DateTimePicker>("dtpToDate").Value = to;
             Get<Button>("btnSearch").PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs action while a timer hands each other window that opens (a dialog, a message box)
+        /// to answer, as a user would answer it: the newest first.
+        /// </summary>
+        public void Answering(Action<Form> answer, Action action)
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form window = Application.OpenForms.Cast<Form>().Last();
+                    if (window == Form)
+                        return;
+                    // Answered after the tick, so that the timer can answer a window that the answer opens.
+                    timer.Stop();
+                    window.BeginInvoke((Action)(() => { timer.Start(); answer(window); }));
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        public static void Press(Control window, string text)
+        {
+            window.Controls.OfType<Button>().First(button => button.Text == text).PerformClick();
         }
 
         public void Dispose()
