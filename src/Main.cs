@@ -120,6 +120,11 @@ namespace ViewResult
                     dtgResult.Columns[(4 + (i * 2))].Visible = false;   // 판정# Hide
                 }
 
+                // A column clicked before this search may be gone or hidden now, and paging can't
+                // move to it, so it then starts again from column 0.
+                if (currentCol >= dtgResult.Columns.Count || !dtgResult.Columns[currentCol].Visible)
+                    currentCol = 0;
+
                 // Rows 0 and 1 are USL and LSL, so index 2 is the first measurement row.
                 if (dtgResult.Rows.Count > 2)
                     dtgResult.CurrentCell = dtgResult[0, 2];
@@ -246,9 +251,8 @@ namespace ViewResult
                 string modelName = strLine.Substring(5).Trim();    // modelName
                 strLine = sr.ReadLine();                    // Line 2 측정항목 수
                 // Every file in the range must have the same item count as the newest file,
-                // because the table columns were built from that file. On the first mismatch the
-                // whole load stops here. Rows already added from earlier files stay in tbResult0,
-                // and nothing is copied into tbResult1.
+                // because the table columns were built from that file. On the first mismatch no
+                // further file is read. Rows already added from earlier files are still shown.
                 if (int.Parse(strLine.Substring(9, 5)) != cntItem)
                 {
                     sr.Close();
@@ -473,8 +477,9 @@ namespace ViewResult
 
         private void btnTop_Click(object sender, EventArgs e)
         {
-            // currentCol is updated only by clicks on data cells, so paging keeps the column the
-            // user last clicked. Row 0 first makes Mono's grid scroll up after a jump to the last row.
+            // currentCol is updated by clicks on data cells, so paging keeps the column the user
+            // last clicked while a search still shows it. Row 0 first makes Mono's grid scroll up
+            // after a jump to the last row.
             dtgResult.CurrentCell = dtgResult[currentCol, 0];
             dtgResult.CurrentCell = dtgResult[currentCol, 2];
         }
@@ -514,7 +519,7 @@ namespace ViewResult
 
         private void dtgResult_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex > -1)
+            if (e.RowIndex > -1 && e.ColumnIndex > -1)    // not a header
             {
                 currentCol = e.ColumnIndex;
             }
@@ -594,6 +599,7 @@ namespace ViewResult
             System.IO.StreamReader sr = new System.IO.StreamReader(PV.initDir + "\\CurrentModel.TXT", System.Text.Encoding.Default, true);
             // The first line of CurrentModel.TXT is the model selected at startup.
             PV.Model = sr.ReadLine().Trim();
+            sr.Close();
 
             // These widths and offsets come from the ini settings and drive all fixed-width
             // slicing of the measurement files.

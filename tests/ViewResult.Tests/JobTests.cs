@@ -53,9 +53,12 @@ namespace ViewResult.Tests
                 DataGridView grid = folder.Grid;
                 Assert.True(new[] { "btnTop", "btnUp", "btnDown", "btnBottom" }.All(name => folder.Get<Button>(name).Enabled));
 
+                Action<int, int> click = (column, row) =>
+                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+
                 // The user clicks row 24 of the 정처 column.
                 grid.CurrentCell = grid[5, 24];
-                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(5, 24) });
+                click(5, 24);
 
                 ScrollBar scroll = grid.Controls.OfType<VScrollBar>().First();
                 var steps = new[] { "btnUp", "btnDown", "btnDown", "btnDown", "btnUp", "btnBottom", "btnTop" }.Select(name =>
@@ -71,6 +74,14 @@ namespace ViewResult.Tests
                 Assert.True(steps[2].View > steps[1].View && steps[3].View > steps[2].View);
                 Assert.True(steps[4].View < steps[3].View);
                 Assert.Equal(0, steps[6].View);
+
+                // The 모델 column, clicked with ALL, is hidden for one model: paging goes to column 0.
+                folder.WriteAll("CP9", Day, TestFolder.OkRows(30));
+                folder.Search("ALL", "ALL", Day, Day);
+                click(1, 5);
+                folder.Search("CP8", "ALL", Day, Day);
+                folder.Get<Button>("btnBottom").PerformClick();
+                Assert.Equal(0, grid.CurrentCell.ColumnIndex);
             }
         }
 
