@@ -52,14 +52,14 @@ namespace ViewResult
                 foreach (string _dir in Directory.GetDirectories(PV.initDir))
                 {
                     dataDir = _dir + @"\data";         // modelDir + @"\data"; ex. ...\ViewTool\CP8\data
-                    readFIles();
+                    readFiles();
                 }
             }
             else
             {
                 // Each model's files are in <initDir>\<model>\data.
                 dataDir = PV.initDir + "\\" + cboModel.Text + @"\data";
-                readFIles();
+                readFiles();
             }
 
             if (PV.tbFiles.Rows.Count > 0)
@@ -68,9 +68,9 @@ namespace ViewResult
                 // row gives the newest file, which defines the columns and the limits.
                 var latestItem    // 최신의 Dir, FileName을 활용하여 최신의 측정 항목(Item)을 구한다.
                     = PV.tbFiles.AsEnumerable().OrderBy(row => row.Field<string>("Date")).ThenBy(row => row.Field<string>("WorkTime")).LastOrDefault();
-                var lastestDir = latestItem.Field<string>("Dir");
-                var lastestFileName = latestItem.Field<string>("FileName");
-                readLastFile(lastestDir, lastestFileName);
+                var latestDir = latestItem.Field<string>("Dir");
+                var latestFileName = latestItem.Field<string>("FileName");
+                readLastFile(latestDir, latestFileName);
 
                 // tbResult0 - files의 이디렉토리에서 파일을 읽어 DataRow에 Add
                 insertDataTable();
@@ -164,7 +164,7 @@ namespace ViewResult
             dtgResult.CellFormatting += new DataGridViewCellFormattingEventHandler(dtgResult_CellFormatting);
         }
 
-        private void readFIles()
+        private void readFiles()
         {
             // tbFile - dataDir(경로)의 Files(파일)를 읽어 파일명에서 FileName, Date를 추출
             // dataDir directory의 화일을 읽어 파일명에서 date추출 해서 PV.tbFiles(dataTable) Add
